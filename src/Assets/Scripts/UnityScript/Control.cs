@@ -830,6 +830,25 @@ public class Control
 		isMenuCameraMoving = false;
 	}
 
+	public virtual void Start()
+	{
+		Load();
+	}
+
+	public virtual void Update()
+	{
+		if (menuPressed && UnityEngine.Input.touchCount == 0 && !isMenuCameraMoving)
+		{
+			menuPressed = false;
+			inMenu = !inMenu;
+			menuCamera.enabled = inMenu;
+			playerCamera.enabled = !inMenu;
+			SimpleNav.freezePlayer = inMenu;
+			isMenuCameraMoving = true;
+			StartCoroutine(SmoothMove("menuCamera", new UnityEngine.Vector3((float) 0, (float) 0, inMenu ? (float) 2 : (float) -2), (float) 1));
+		}
+	}
+
 	public virtual void Main()
 	{
 		elevator03 = UnityEngine.GameObject.Find("Elevator03");
