@@ -123,7 +123,7 @@ namespace UnityEngine
 	{
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
-		static Collider[] colliders() { return (Collider[])Object.FindObjectsOfType(typeof(Collider)); }
+		static Collider[] AllColliders() { return (Collider[])Object.FindObjectsOfType(typeof(Collider)); }
 
 		public static bool Raycast(Vector3 origin, Vector3 direction, float distance)
 		{
@@ -134,7 +134,7 @@ namespace UnityEngine
 		public static bool Raycast(Ray ray, out RaycastHit hit, float distance)
 		{
 			hit = new RaycastHit();
-			foreach (Collider c in colliders())
+			foreach (Collider c in AllColliders())
 			{
 				if (c.isTrigger || Vector3.Distance(c.ClosestPoint(ray.origin), ray.origin) == 0) continue;
 				float entry = c.Entry(ray);
@@ -147,7 +147,7 @@ namespace UnityEngine
 		internal static void Simulate(float dt)
 		{
 			foreach (Rigidbody body in Object.FindObjectsOfType(typeof(Rigidbody))) body.Integrate(dt);
-			Collider[] all = colliders();
+			Collider[] all = AllColliders();
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < all.Length; i++)
 				for (int j = i + 1; j < all.Length; j++)
