@@ -148,13 +148,13 @@ namespace UnityEngine
 		{
 			foreach (Rigidbody body in Object.FindObjectsOfType(typeof(Rigidbody))) body.Integrate(dt);
 			Collider[] all = AllColliders();
+			Rigidbody[] bodies = Array.ConvertAll(all, c => c.attachedRigidbody);
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < all.Length; i++)
 				for (int j = i + 1; j < all.Length; j++)
 				{
 					Collider a = all[i], b = all[j];
-					Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
-					if ((a.isTrigger || b.isTrigger) && (ra || rb) && ra != rb && a.Overlaps(b)) now.Add((a, b));
+					if ((a.isTrigger || b.isTrigger) && (bodies[i] || bodies[j]) && bodies[i] != bodies[j] && a.Overlaps(b)) now.Add((a, b));
 				}
 			foreach ((Collider a, Collider b) in now)
 				Tell(a, b, touching.Contains((a, b)) ? "OnTriggerStay" : "OnTriggerEnter");
