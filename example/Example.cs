@@ -92,7 +92,8 @@ public static class Example
 			line += " renderer " + (go.renderer.enabled ? "on " : "off ") + m.GetColor("_Color") + " fade " + m.GetFloat("_FadeValue") + " offset " + offset.x + "," + offset.y;
 		}
 		if (go.audio) line += " audio " + (go.audio.isPlaying ? "playing" : "stopped") + " volume " + go.audio.volume;
-		if (go.GetComponent<GUIText>()) line += " text \"" + go.GetComponent<GUIText>().text + "\"";
+		GUIText text = go.GetComponent<GUIText>();
+		if (text) line += " text \"" + text.text + "\"";
 		return line;
 	}
 

@@ -7,8 +7,6 @@ using static Play;
 // starting, saving and resuming, the HUD, the menu, quitting, billboards and camera moves
 public class GameTests
 {
-	static Camera CameraOf(string name) { return (Camera)Find(name).GetComponent(typeof(Camera)); }
-
 	[Fact]
 	public void NewGameLoadsEpisode01AndStartsEveryScript()
 	{

@@ -51,6 +51,8 @@ static class Play
 
 	public static Material Look(string name) { return Find(name).renderer.material; }
 
+	public static Camera CameraOf(string name) { return (Camera)Find(name).GetComponent(typeof(Camera)); }
+
 	public static bool Shown(string name) { return Find(name).renderer.enabled; }
 
 	public static bool Sounds(string name) { return Find(name).audio.isPlaying; }

@@ -127,8 +127,8 @@ public class WalkTests
 		Start();
 		Walk(1405);
 		Assert.True(Control.isEnd);
-		Assert.True(((Camera)Find("endCamera").GetComponent(typeof(Camera))).enabled);
-		Assert.False(((Camera)Find("mainCamera").GetComponent(typeof(Camera))).enabled);
+		Assert.True(CameraOf("endCamera").enabled);
+		Assert.False(CameraOf("mainCamera").enabled);
 		Assert.False(((SimpleNav)Find("_Player").GetComponent(typeof(SimpleNav))).enabled);
 		Assert.True(Shown("EndText"));
 		Wait(255);
