@@ -144,6 +144,14 @@ public static class Example
 		return go;
 	}
 
+	// a box 1 high with its top half a unit above y, that the player stands on
+	static void Floor(string name, float y, float z, float width, float length, Transform parent = null)
+	{
+		GameObject go = Make(name, 0, y, z, parent);
+		go.transform.localScale = new Vector3(width, 1, length);
+		go.AddComponent<BoxCollider>();
+	}
+
 	static GameObject Grass(string name, int layer, float x, float z)
 	{
 		GameObject go = Hidden(Make(name, x, 0, z));
@@ -167,9 +175,9 @@ public static class Example
 		RenderSettings.fogStartDistance = 60;
 		RenderSettings.fogEndDistance = 400;
 
-		GameObject ground = Make("Ground", 0, -0.5f, 20);
-		ground.transform.localScale = new Vector3(40, 1, 80);
-		ground.AddComponent<BoxCollider>();
+		// the ground's top at the player's feet, up to Elevator03's shaft; beyond it the floor where its ride ends
+		Floor("Ground", 0, 1.75f, 40, 43.5f);
+		Floor("LowerFloor", -5.9f, 31.5f, 40, 10);
 
 		GameObject player = Make("_Player", 0, 1, 0);
 		player.tag = "Player";
@@ -209,6 +217,7 @@ public static class Example
 		{
 			elevator[i] = Sound("Elevator0" + i, 0, 0, 13 + 4 * i);
 			elevator[i].AddComponent<ScriptMove>();
+			Floor("Elevator0" + i + "Floor", 0, 13 + 4 * i, 4, 3, elevator[i].transform);
 			Make("Elevator0" + i + "indicator", 2, 1, 13 + 4 * i);
 		}
 		elevator[3].AddComponent<ScriptMoveTextureFade>();

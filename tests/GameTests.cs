@@ -57,7 +57,7 @@ public class GameTests
 		Tap("Button003", "SphereCollector002", "Orb001", "Stand001");
 		Wait(160);
 		Resume(file);
-		Near(new Vector3(0, 2, 1), At("_Player"));
+		Near(new Vector3(0, 1, 1), At("_Player"));
 		Near(angle, Find("_Player").transform.eulerAngles.y);
 		Assert.True(Is(Control.Button[3]));
 		Assert.Equal(0.5f, Look("Button003").GetTextureOffset("_MainTex").x);

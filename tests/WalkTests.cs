@@ -63,23 +63,39 @@ public class WalkTests
 	}
 
 	[Fact]
-	public void WithPowerThePlayerRidesTheActiveSensorsElevatorThenTheFadingOne()
+	public void WithPowerThePlayerRidesTheActiveSensorsElevatorThenTheFadingOneAndWalksOffEach()
 	{
 		Start("poweredElevator int 1");
 		Walk(1005);
 		Assert.Same(Find("Elevator02").transform, Find("_Player").transform.parent);
 		Assert.True(Sounds("Elevator02"));
-		Wait(160);
+		StandsStillAt(6);
 		Near(5, At("Elevator02").y);
-		Near(6, At("_Player").y);
 		Assert.Null(Find("_Player").transform.parent);
 		Near(0, At("Elevator01").y);
-		Walk(500);
+		Walk(144);
+		StandsStillAt(1);
+		Walk(54);
 		Assert.Same(Find("Elevator03").transform, Find("_Player").transform.parent);
 		Assert.InRange(Look("Elevator03").GetFloat("_FadeValue"), 0.5f, 1);
-		Wait(160);
+		StandsStillAt(-4.9f);
 		Near(-5.9f, At("Elevator03").y);
 		Assert.InRange(Look("Elevator03").GetFloat("_FadeValue"), -0.05f, 0);
+		Walk(143);
+		Assert.Null(Find("_Player").transform.parent);
+		StandsStillAt(-4.9f);
+		Walk(54);
+		Assert.True(Control.isEnd);
+	}
+
+	// the finger lifted, in the next 200 frames the player keeps his place on the ground (an elevator may carry
+	// him up or down) and ends standing at that height
+	static void StandsStillAt(float height)
+	{
+		Vector3 lifted = At("_Player");
+		Wait(200);
+		Assert.InRange(Vector3.Distance(new Vector3(lifted.x, 0, lifted.z), new Vector3(At("_Player").x, 0, At("_Player").z)), 0, 0.1f);
+		Near(height, At("_Player").y);
 	}
 
 	[Fact]

@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine: plain physics. Colliders take their world bounds from position and scale;
 // raycasts hit the nearest collider that is no trigger and that the ray does not start inside; rigidbodies
-// integrate forces with drag, with no gravity and no collision response; triggers get enter / stay / exit.
+// integrate forces with drag, with no collision response but one: a rigidbody with gravity then rests on the
+// nearest collider straight below its centre (no falling speed is kept; nothing below, it stays where it is);
+// triggers get enter / stay / exit.
 using System;
 using System.Collections.Generic;
 
@@ -103,6 +105,7 @@ namespace UnityEngine
 		public float drag;
 		public Vector3 velocity;
 		public bool freezeRotation;
+		public bool useGravity = true;
 
 		public Quaternion rotation { get { return transform.rotation; } }
 
@@ -116,6 +119,10 @@ namespace UnityEngine
 			velocity = (velocity + force * (dt / mass)) * Mathf.Clamp01(1 - drag * dt);
 			force = Vector3.zero;
 			transform.position = transform.position + velocity * dt;
+			Ray down = new Ray(transform.position, Vector3.down);
+			RaycastHit below;
+			if (useGravity && Physics.Raycast(down, out below, float.MaxValue))
+				transform.position = transform.position + Vector3.down * (below.collider.Entry(down) - ((Collider)GetComponent(typeof(Collider))).Size().y / 2);
 		}
 	}
 
