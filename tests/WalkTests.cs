@@ -94,8 +94,9 @@ public class WalkTests
 	{
 		Vector3 lifted = At("_Player");
 		Wait(200);
-		Assert.InRange(Vector3.Distance(new Vector3(lifted.x, 0, lifted.z), new Vector3(At("_Player").x, 0, At("_Player").z)), 0, 0.1f);
-		Near(height, At("_Player").y);
+		Vector3 now = At("_Player");
+		Assert.InRange(Vector3.Distance(new Vector3(lifted.x, 0, lifted.z), new Vector3(now.x, 0, now.z)), 0, 0.1f);
+		Near(height, now.y);
 	}
 
 	[Fact]

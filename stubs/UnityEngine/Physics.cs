@@ -121,7 +121,7 @@ namespace UnityEngine
 			transform.position = transform.position + velocity * dt;
 			Ray down = new Ray(transform.position, Vector3.down);
 			RaycastHit below;
-			if (useGravity && Physics.Raycast(down, out below, float.MaxValue))
+			if (useGravity && Physics.Raycast(down, out below, float.PositiveInfinity))
 				transform.position = transform.position + Vector3.down * (below.collider.Entry(down) - ((Collider)GetComponent(typeof(Collider))).Size().y / 2);
 		}
 	}
@@ -145,7 +145,7 @@ namespace UnityEngine
 			{
 				if (c.isTrigger || Vector3.Distance(c.ClosestPoint(ray.origin), ray.origin) == 0) continue;
 				float entry = c.Entry(ray);
-				if (entry <= distance) { distance = entry; hit.collider = c; }
+				if (entry <= distance && entry < float.PositiveInfinity) { distance = entry; hit.collider = c; }
 			}
 			return hit.collider;
 		}
