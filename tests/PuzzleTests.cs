@@ -78,6 +78,8 @@ public class PuzzleTests
 		Assert.True(Control.peramidPowered && Sounds("Elevator03"));
 		Wait(300);
 		Near(-12.1f, At("Elevator03").y);
+		Tap("Button001");
+		Near(-12.1f, At("Elevator03").y);
 		Tap("SphereCollector001");
 		Assert.False(Shown("ShineRay001") || Sounds("Sphere01Audio") || Is(Control.Sphere[1]));
 		Wait(105);

@@ -124,13 +124,16 @@ public class Control
 		UnityEngine.GameObject elevator03 = UnityEngine.GameObject.Find("Elevator03");
 		if (Boo.Lang.Runtime.RuntimeServices.ToBool(Sphere[1]) && (Boo.Lang.Runtime.RuntimeServices.ToBool(Sphere[2]) && (Boo.Lang.Runtime.RuntimeServices.ToBool(Sphere[3]) && (Boo.Lang.Runtime.RuntimeServices.ToBool(Sphere[4]) && (Boo.Lang.Runtime.RuntimeServices.ToBool(Sphere[5]) && Boo.Lang.Runtime.RuntimeServices.ToBool(Sphere[6])))))) 
 		{
-			peramidPowered = true;
-			elevator03.audio.Play();
-			UnityEngine.Vector3 pos0 = elevator03.transform.position;
-			pos0.y = -6.2f;
-			elevator03.transform.position = pos0;
-			ScriptMove script01 = (ScriptMove)UnityEngine.GameObject.Find("Elevator03").GetComponent(typeof(ScriptMove));
-			StartCoroutine(script01.SmoothMove(new UnityEngine.Vector3((float) 0, -5.9f, (float) 0), (float) 6));
+			if (!peramidPowered)
+			{
+				peramidPowered = true;
+				elevator03.audio.Play();
+				UnityEngine.Vector3 pos0 = elevator03.transform.position;
+				pos0.y = -6.2f;
+				elevator03.transform.position = pos0;
+				ScriptMove script01 = (ScriptMove)UnityEngine.GameObject.Find("Elevator03").GetComponent(typeof(ScriptMove));
+				StartCoroutine(script01.SmoothMove(new UnityEngine.Vector3((float) 0, -5.9f, (float) 0), (float) 6));
+			}
 		}
 		else
 		{
