@@ -152,6 +152,9 @@ public class PuzzleTests
 		Wait(305);
 		Near(new Vector3(-6.2f, -3, 14), At("RoomDoor01"));
 		Assert.True(Control.roomDoor01open);
+		Tap("ButtonRoom001");
+		Wait(305);
+		Near(new Vector3(-6.2f, -3, 14), At("RoomDoor01"));
 		Assert.False(Control.roomDoor02open);
 		Start("SphereAngle02 int 270");
 		Tap("ButtonRoom001");

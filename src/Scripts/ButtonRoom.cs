@@ -14,7 +14,7 @@ public class ButtonRoom : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator SmoothMove(Vector3 offset, float seconds) {
-		if (!isMoving) {
+		if (!isMoving && !Control.roomDoor01open) {
 			isMoving = true;
 			currentLocation = door.transform.position;
 			float t = 0.0f;
