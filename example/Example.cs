@@ -212,10 +212,11 @@ public static class Example
 		Turned(Make("Door01", -8, 1, 10), 0, 180, 0).AddComponent<ScriptRotate>();
 		Turned(Make("Door02", -8, 1, 11), 0, 60, 180).AddComponent<ScriptRotate>();
 		Sound("PeramidTop", 10, 12, 10).AddComponent<ScriptMove>();
+		// Elevator03 stands at -6.2, where a new game's Load puts it, with its floor level with the ground
 		GameObject[] elevator = new GameObject[4];
 		for (int i = 1; i <= 3; i++)
 		{
-			elevator[i] = Sound("Elevator0" + i, 0, 0, 13 + 4 * i);
+			elevator[i] = Sound("Elevator0" + i, 0, i == 3 ? -6.2f : 0, 13 + 4 * i);
 			elevator[i].AddComponent<ScriptMove>();
 			Floor("Elevator0" + i + "Floor", 0, 13 + 4 * i, 4, 3, elevator[i].transform);
 			Make("Elevator0" + i + "indicator", 2, 1, 13 + 4 * i);

@@ -30,7 +30,7 @@ public class GameTests
 			Assert.False(Shown("ShineRay00" + i));
 		}
 		Near(new Vector3(0, 1, 0), At("_Player"));
-		Near(0, At("Elevator03").y);
+		Near(-6.2f, At("Elevator03").y);
 		Near(2, At("GUI_FPStext").y);
 		Assert.False(Control.doorsOpen || Control.peramidUp || Control.poweredElevator || Control.bridgeDown);
 	}
@@ -160,6 +160,6 @@ public class GameTests
 		Wait(25);
 		Assert.InRange(Look("Elevator03").GetFloat("_FadeValue"), 0.4f, 0.6f);
 		Wait(30);
-		Near(2, At("Elevator03").y);
+		Near(-4.2f, At("Elevator03").y);
 	}
 }

@@ -79,7 +79,7 @@ public class WalkTests
 		Assert.Same(Find("Elevator03").transform, Find("_Player").transform.parent);
 		Assert.InRange(Look("Elevator03").GetFloat("_FadeValue"), 0.5f, 1);
 		StandsStillAt(-4.9f);
-		Near(-5.9f, At("Elevator03").y);
+		Near(-12.1f, At("Elevator03").y);
 		Assert.InRange(Look("Elevator03").GetFloat("_FadeValue"), -0.05f, 0);
 		Walk(143);
 		Assert.Null(Find("_Player").transform.parent);

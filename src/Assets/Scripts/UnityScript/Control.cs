@@ -744,17 +744,17 @@ public class Control
 		UnityEngine.GameObject e03h = UnityEngine.GameObject.Find("Elevator03");
 		{
 			UnityEngine.Vector3 pos0 = e01h.transform.position;
-			pos0.y = UnityEngine.PlayerPrefs.GetFloat("elevator01height");
+			pos0.y = UnityEngine.PlayerPrefs.GetFloat("elevator01height", pos0.y);
 			e01h.transform.position = pos0;
 		}
 		{
 			UnityEngine.Vector3 pos1 = e02h.transform.position;
-			pos1.y = UnityEngine.PlayerPrefs.GetFloat("elevator02height");
+			pos1.y = UnityEngine.PlayerPrefs.GetFloat("elevator02height", pos1.y);
 			e02h.transform.position = pos1;
 		}
 		{
 			UnityEngine.Vector3 pos2 = e03h.transform.position;
-			pos2.y = UnityEngine.PlayerPrefs.GetFloat("elevator03height");
+			pos2.y = UnityEngine.PlayerPrefs.GetFloat("elevator03height", pos2.y);
 			e03h.transform.position = pos2;
 		}
 		if (!(UnityEngine.PlayerPrefs.GetFloat("elevator03height") >= -20)) 
