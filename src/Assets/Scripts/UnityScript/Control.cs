@@ -106,9 +106,9 @@ public class Control
 				UnityEngine.GameObject audioSource = UnityEngine.GameObject.Find("DoorsAudioSource");
 				audioSource.audio.Play();
 				ScriptRotate script01 = (ScriptRotate)UnityEngine.GameObject.Find("Door01").GetComponent(typeof(ScriptRotate));
-				StartCoroutine(script01.SmoothRotate(new UnityEngine.Vector3((float) 0, (float) 180, (float) 0), new UnityEngine.Vector3((float) 0, (float) 90, (float) 0), (float) 5));
+				StartCoroutine(script01.SmoothRotate(new UnityEngine.Vector3(0, 180, 0), new UnityEngine.Vector3(0, 90, 0), 5));
 				ScriptRotate script02 = (ScriptRotate)UnityEngine.GameObject.Find("Door02").GetComponent(typeof(ScriptRotate));
-				StartCoroutine(script02.SmoothRotate(new UnityEngine.Vector3((float) 0, (float) 60, (float) 180), new UnityEngine.Vector3((float) 0, (float) 150, (float) 180), (float) 5));
+				StartCoroutine(script02.SmoothRotate(new UnityEngine.Vector3(0, 60, 180), new UnityEngine.Vector3(0, 150, 180), 5));
 			}
 		}
 		{
@@ -118,7 +118,7 @@ public class Control
 				audioSource.audio.Play();
 				peramidUp = true;
 				ScriptMove script01 = (ScriptMove)UnityEngine.GameObject.Find("PeramidTop").GetComponent(typeof(ScriptMove));
-				StartCoroutine(script01.SmoothMove(new UnityEngine.Vector3((float) 0, (float) 8, (float) 0), (float) 8));
+				StartCoroutine(script01.SmoothMove(new UnityEngine.Vector3(0, 8, 0), 8));
 			}
 		}
 		UnityEngine.GameObject elevator03 = UnityEngine.GameObject.Find("Elevator03");
@@ -132,7 +132,7 @@ public class Control
 				pos0.y = -6.2f;
 				elevator03.transform.position = pos0;
 				ScriptMove script01 = (ScriptMove)UnityEngine.GameObject.Find("Elevator03").GetComponent(typeof(ScriptMove));
-				StartCoroutine(script01.SmoothMove(new UnityEngine.Vector3((float) 0, -5.9f, (float) 0), (float) 6));
+				StartCoroutine(script01.SmoothMove(new UnityEngine.Vector3(0, -5.9f, 0), 6));
 			}
 		}
 		else
@@ -145,7 +145,7 @@ public class Control
 				pos1.y = -12.1f;
 				elevator03.transform.position = pos1;
 				ScriptMove script01 = (ScriptMove)UnityEngine.GameObject.Find("Elevator03").GetComponent(typeof(ScriptMove));
-				StartCoroutine(script01.SmoothMove(new UnityEngine.Vector3((float) 0, 5.9f, (float) 0), (float) 6));
+				StartCoroutine(script01.SmoothMove(new UnityEngine.Vector3(0, 5.9f, 0), 6));
 			}
 		}
 		if (Boo.Lang.Runtime.RuntimeServices.ToBool(Orb[1]) && (Boo.Lang.Runtime.RuntimeServices.ToBool(Orb[2]) && (Boo.Lang.Runtime.RuntimeServices.ToBool(Orb[3]) && (Boo.Lang.Runtime.RuntimeServices.ToBool(Orb[4]) && (Boo.Lang.Runtime.RuntimeServices.ToBool(Orb[5]) && Boo.Lang.Runtime.RuntimeServices.ToBool(Orb[6])))))) 
@@ -170,7 +170,7 @@ public class Control
 			UnityEngine.GameObject audioSource = UnityEngine.GameObject.Find("RoomDoor02");
 			audioSource.audio.Play();
 			ScriptMove script01 = (ScriptMove)UnityEngine.GameObject.Find("RoomDoor02").GetComponent(typeof(ScriptMove));
-			StartCoroutine(script01.SmoothMove(new UnityEngine.Vector3(1.4f, (float) -4, (float) 0), (float) 4));
+			StartCoroutine(script01.SmoothMove(new UnityEngine.Vector3(1.4f, -4, 0), 4));
 		}
 		Save();
 	}
@@ -419,78 +419,78 @@ public class Control
 			pos2.z = UnityEngine.PlayerPrefs.GetFloat("PlayerZ");
 			playerObject.transform.position = pos2;
 		}
-		playerObject.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, UnityEngine.PlayerPrefs.GetFloat("PlayerAngle"), (float) 0);
+		playerObject.transform.rotation = UnityEngine.Quaternion.Euler(0, UnityEngine.PlayerPrefs.GetFloat("PlayerAngle"), 0);
 		if (!(playerObject.transform.position.y >= -20)) 
 		{
-			UnityEngine.RenderSettings.fogColor = new UnityEngine.Color(0.85f, 0.5f, 0.136f, (float) 1);
-			UnityEngine.RenderSettings.fogStartDistance = (float) 20;
-			UnityEngine.RenderSettings.fogEndDistance = (float) 100;
+			UnityEngine.RenderSettings.fogColor = new UnityEngine.Color(0.85f, 0.5f, 0.136f, 1);
+			UnityEngine.RenderSettings.fogStartDistance = 20;
+			UnityEngine.RenderSettings.fogEndDistance = 100;
 		}
 		UnityEngine.GameObject sc01 = UnityEngine.GameObject.Find("SphereCollector001");
 		if (UnityEngine.PlayerPrefs.GetInt("SphereAngle01") == 0) 
 		{
 			SphereAngle[1] = 270;
-			sc01.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[1]), (float) 0);
+			sc01.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[1]), 0);
 		}
 		else
 		{
 			SphereAngle[1] = UnityEngine.PlayerPrefs.GetInt("SphereAngle01");
-			sc01.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[1]), (float) 0);
+			sc01.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[1]), 0);
 		}
 		UnityEngine.GameObject sc02 = UnityEngine.GameObject.Find("SphereCollector002");
 		if (UnityEngine.PlayerPrefs.GetInt("SphereAngle02") == 0) 
 		{
 			SphereAngle[2] = 330;
-			sc02.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[2]), (float) 0);
+			sc02.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[2]), 0);
 		}
 		else
 		{
 			SphereAngle[2] = UnityEngine.PlayerPrefs.GetInt("SphereAngle02");
-			sc02.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[2]), (float) 0);
+			sc02.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[2]), 0);
 		}
 		UnityEngine.GameObject sc03 = UnityEngine.GameObject.Find("SphereCollector003");
 		if (UnityEngine.PlayerPrefs.GetInt("SphereAngle03") == 0) 
 		{
 			SphereAngle[3] = 210;
-			sc03.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[3]), (float) 0);
+			sc03.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[3]), 0);
 		}
 		else
 		{
 			SphereAngle[3] = UnityEngine.PlayerPrefs.GetInt("SphereAngle03");
-			sc03.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[3]), (float) 0);
+			sc03.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[3]), 0);
 		}
 		UnityEngine.GameObject sc04 = UnityEngine.GameObject.Find("SphereCollector004");
 		if (UnityEngine.PlayerPrefs.GetInt("SphereAngle04") == 0) 
 		{
 			SphereAngle[4] = 90;
-			sc04.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[4]), (float) 0);
+			sc04.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[4]), 0);
 		}
 		else
 		{
 			SphereAngle[4] = UnityEngine.PlayerPrefs.GetInt("SphereAngle04");
-			sc04.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[4]), (float) 0);
+			sc04.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[4]), 0);
 		}
 		UnityEngine.GameObject sc05 = UnityEngine.GameObject.Find("SphereCollector005");
 		if (UnityEngine.PlayerPrefs.GetInt("SphereAngle05") == 0) 
 		{
 			SphereAngle[5] = 90;
-			sc05.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[5]), (float) 0);
+			sc05.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[5]), 0);
 		}
 		else
 		{
 			SphereAngle[5] = UnityEngine.PlayerPrefs.GetInt("SphereAngle05");
-			sc05.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[5]), (float) 0);
+			sc05.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[5]), 0);
 		}
 		UnityEngine.GameObject sc06 = UnityEngine.GameObject.Find("SphereCollector006");
 		if (UnityEngine.PlayerPrefs.GetInt("SphereAngle06") == 0) 
 		{
 			SphereAngle[6] = 30;
-			sc06.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[6]), (float) 0);
+			sc06.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[6]), 0);
 		}
 		else
 		{
 			SphereAngle[6] = UnityEngine.PlayerPrefs.GetInt("SphereAngle06");
-			sc06.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[6]), (float) 0);
+			sc06.transform.rotation = UnityEngine.Quaternion.Euler(0, Boo.Lang.Runtime.RuntimeServices.UnboxSingle(SphereAngle[6]), 0);
 		}
 		UnityEngine.GameObject s01audio = UnityEngine.GameObject.Find("Sphere01Audio");
 		UnityEngine.GameObject r01 = UnityEngine.GameObject.Find("ShineRay001");
@@ -561,43 +561,43 @@ public class Control
 		if (UnityEngine.PlayerPrefs.GetInt("Button01") == 1) 
 		{
 			UnityEngine.GameObject button01 = UnityEngine.GameObject.Find("Button001");
-			button01.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, (float) 0));
+			button01.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, 0));
 			Button[1] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Button02") == 1) 
 		{
 			UnityEngine.GameObject button02 = UnityEngine.GameObject.Find("Button002");
-			button02.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, (float) 0));
+			button02.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, 0));
 			Button[2] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Button03") == 1) 
 		{
 			UnityEngine.GameObject button03 = UnityEngine.GameObject.Find("Button003");
-			button03.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, (float) 0));
+			button03.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, 0));
 			Button[3] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Button04") == 1) 
 		{
 			UnityEngine.GameObject button04 = UnityEngine.GameObject.Find("Button004");
-			button04.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, (float) 0));
+			button04.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, 0));
 			Button[4] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Button05") == 1) 
 		{
 			UnityEngine.GameObject button05 = UnityEngine.GameObject.Find("Button005");
-			button05.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, (float) 0));
+			button05.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, 0));
 			Button[5] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Button06") == 1) 
 		{
 			UnityEngine.GameObject button06 = UnityEngine.GameObject.Find("Button006");
-			button06.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, (float) 0));
+			button06.transform.renderer.materials[0].SetTextureOffset("_MainTex", new UnityEngine.Vector2(0.5f, 0));
 			Button[6] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Orb01") == 1) 
 		{
 			UnityEngine.GameObject valve01angle01 = UnityEngine.GameObject.Find("OrbValve1");
-			valve01angle01.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, (float) 180, (float) 0);
+			valve01angle01.transform.rotation = UnityEngine.Quaternion.Euler(0, 180, 0);
 			UnityEngine.GameObject audio01 = UnityEngine.GameObject.Find("AudioSource12");
 			audio01.audio.Play();
 			Orb[1] = true;
@@ -605,7 +605,7 @@ public class Control
 		if (UnityEngine.PlayerPrefs.GetInt("Orb02") == 1) 
 		{
 			UnityEngine.GameObject valve02angle01 = UnityEngine.GameObject.Find("OrbValve2");
-			valve02angle01.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, (float) 90, (float) 0);
+			valve02angle01.transform.rotation = UnityEngine.Quaternion.Euler(0, 90, 0);
 			UnityEngine.GameObject audio02 = UnityEngine.GameObject.Find("AudioSource22");
 			audio02.audio.Play();
 			Orb[2] = true;
@@ -613,7 +613,7 @@ public class Control
 		if (UnityEngine.PlayerPrefs.GetInt("Orb03") == 1) 
 		{
 			UnityEngine.GameObject valve03angle02 = UnityEngine.GameObject.Find("OrbValve3");
-			valve03angle02.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, (float) 120, (float) 0);
+			valve03angle02.transform.rotation = UnityEngine.Quaternion.Euler(0, 120, 0);
 			UnityEngine.GameObject audio03 = UnityEngine.GameObject.Find("AudioSource32");
 			audio03.audio.Play();
 			Orb[3] = true;
@@ -621,7 +621,7 @@ public class Control
 		if (UnityEngine.PlayerPrefs.GetInt("Orb04") == 1) 
 		{
 			UnityEngine.GameObject valve04angle01 = UnityEngine.GameObject.Find("OrbValve4");
-			valve04angle01.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, (float) 0, (float) 0);
+			valve04angle01.transform.rotation = UnityEngine.Quaternion.Euler(0, 0, 0);
 			UnityEngine.GameObject audio04 = UnityEngine.GameObject.Find("AudioSource42");
 			audio04.audio.Play();
 			Orb[4] = true;
@@ -629,7 +629,7 @@ public class Control
 		if (UnityEngine.PlayerPrefs.GetInt("Orb05") == 1) 
 		{
 			UnityEngine.GameObject valve05angle02 = UnityEngine.GameObject.Find("OrbValve5");
-			valve05angle02.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, (float) 120, (float) 0);
+			valve05angle02.transform.rotation = UnityEngine.Quaternion.Euler(0, 120, 0);
 			UnityEngine.GameObject audio05 = UnityEngine.GameObject.Find("AudioSource52");
 			audio05.audio.Play();
 			Orb[5] = true;
@@ -637,7 +637,7 @@ public class Control
 		if (UnityEngine.PlayerPrefs.GetInt("Orb06") == 1) 
 		{
 			UnityEngine.GameObject valve06angle04 = UnityEngine.GameObject.Find("OrbValve6");
-			valve06angle04.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, (float) 270, (float) 0);
+			valve06angle04.transform.rotation = UnityEngine.Quaternion.Euler(0, 270, 0);
 			UnityEngine.GameObject audio06 = UnityEngine.GameObject.Find("AudioSource62");
 			audio06.audio.Play();
 			Orb[6] = true;
@@ -645,15 +645,15 @@ public class Control
 		if (UnityEngine.PlayerPrefs.GetInt("doorsOpen") == 1) 
 		{
 			UnityEngine.GameObject door01 = UnityEngine.GameObject.Find("Door01");
-			door01.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, (float) 90, (float) 0);
+			door01.transform.rotation = UnityEngine.Quaternion.Euler(0, 90, 0);
 			UnityEngine.GameObject door02 = UnityEngine.GameObject.Find("Door02");
-			door02.transform.rotation = UnityEngine.Quaternion.Euler((float) 0, (float) 150, (float) 180);
+			door02.transform.rotation = UnityEngine.Quaternion.Euler(0, 150, 180);
 			doorsOpen = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("valveRotated") == 1) 
 		{
 			UnityEngine.GameObject standValve = UnityEngine.GameObject.Find("StandValve");
-			standValve.transform.localRotation = UnityEngine.Quaternion.Euler((float) 0, (float) 0, (float) -90);
+			standValve.transform.localRotation = UnityEngine.Quaternion.Euler(0, 0, -90);
 			valveRotated = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("peramidUp") == 1) 
@@ -721,7 +721,7 @@ public class Control
 		if (UnityEngine.PlayerPrefs.GetInt("bridgeDown") == 1) 
 		{
 			UnityEngine.GameObject bridge01 = UnityEngine.GameObject.Find("Bridge01");
-			bridge01.transform.localRotation = UnityEngine.Quaternion.Euler((float) 245, (float) 30, (float) 180);
+			bridge01.transform.localRotation = UnityEngine.Quaternion.Euler(245, 30, 180);
 			bridgeDown = true;
 		}
 		UnityEngine.GameObject elevator03 = UnityEngine.GameObject.Find("Elevator03");
@@ -759,7 +759,7 @@ public class Control
 		}
 		if (!(UnityEngine.PlayerPrefs.GetFloat("elevator03height") >= -20)) 
 		{
-			e03h.renderer.material.SetFloat("_FadeValue", (float) 1);
+			e03h.renderer.material.SetFloat("_FadeValue", 1);
 		}
 		UnityEngine.GameObject fpsText = UnityEngine.GameObject.Find("GUI_FPStext");
 		UnityEngine.GameObject fpsRect = UnityEngine.GameObject.Find("FPSRect");
@@ -848,7 +848,7 @@ public class Control
 			playerCamera.enabled = !inMenu;
 			SimpleNav.freezePlayer = inMenu;
 			isMenuCameraMoving = true;
-			StartCoroutine(SmoothMove("menuCamera", new UnityEngine.Vector3((float) 0, (float) 0, inMenu ? (float) 2 : (float) -2), (float) 1));
+			StartCoroutine(SmoothMove("menuCamera", new UnityEngine.Vector3(0, 0, inMenu ? 2 : -2), 1));
 		}
 	}
 
