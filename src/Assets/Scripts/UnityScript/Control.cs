@@ -596,48 +596,48 @@ public class Control
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Orb01") == 1) 
 		{
-			UnityEngine.GameObject valve01angle01 = UnityEngine.GameObject.Find("OrbValve1");
-			valve01angle01.transform.rotation = UnityEngine.Quaternion.Euler(0, 180, 0);
+			UnityEngine.GameObject orbValve1 = UnityEngine.GameObject.Find("OrbValve1");
+			orbValve1.transform.rotation = UnityEngine.Quaternion.Euler(0, 180, 0);
 			UnityEngine.GameObject audio01 = UnityEngine.GameObject.Find("AudioSource12");
 			audio01.audio.Play();
 			Orb[1] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Orb02") == 1) 
 		{
-			UnityEngine.GameObject valve02angle01 = UnityEngine.GameObject.Find("OrbValve2");
-			valve02angle01.transform.rotation = UnityEngine.Quaternion.Euler(0, 90, 0);
+			UnityEngine.GameObject orbValve2 = UnityEngine.GameObject.Find("OrbValve2");
+			orbValve2.transform.rotation = UnityEngine.Quaternion.Euler(0, 90, 0);
 			UnityEngine.GameObject audio02 = UnityEngine.GameObject.Find("AudioSource22");
 			audio02.audio.Play();
 			Orb[2] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Orb03") == 1) 
 		{
-			UnityEngine.GameObject valve03angle02 = UnityEngine.GameObject.Find("OrbValve3");
-			valve03angle02.transform.rotation = UnityEngine.Quaternion.Euler(0, 120, 0);
+			UnityEngine.GameObject orbValve3 = UnityEngine.GameObject.Find("OrbValve3");
+			orbValve3.transform.rotation = UnityEngine.Quaternion.Euler(0, 120, 0);
 			UnityEngine.GameObject audio03 = UnityEngine.GameObject.Find("AudioSource32");
 			audio03.audio.Play();
 			Orb[3] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Orb04") == 1) 
 		{
-			UnityEngine.GameObject valve04angle01 = UnityEngine.GameObject.Find("OrbValve4");
-			valve04angle01.transform.rotation = UnityEngine.Quaternion.Euler(0, 0, 0);
+			UnityEngine.GameObject orbValve4 = UnityEngine.GameObject.Find("OrbValve4");
+			orbValve4.transform.rotation = UnityEngine.Quaternion.Euler(0, 0, 0);
 			UnityEngine.GameObject audio04 = UnityEngine.GameObject.Find("AudioSource42");
 			audio04.audio.Play();
 			Orb[4] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Orb05") == 1) 
 		{
-			UnityEngine.GameObject valve05angle02 = UnityEngine.GameObject.Find("OrbValve5");
-			valve05angle02.transform.rotation = UnityEngine.Quaternion.Euler(0, 120, 0);
+			UnityEngine.GameObject orbValve5 = UnityEngine.GameObject.Find("OrbValve5");
+			orbValve5.transform.rotation = UnityEngine.Quaternion.Euler(0, 120, 0);
 			UnityEngine.GameObject audio05 = UnityEngine.GameObject.Find("AudioSource52");
 			audio05.audio.Play();
 			Orb[5] = true;
 		}
 		if (UnityEngine.PlayerPrefs.GetInt("Orb06") == 1) 
 		{
-			UnityEngine.GameObject valve06angle04 = UnityEngine.GameObject.Find("OrbValve6");
-			valve06angle04.transform.rotation = UnityEngine.Quaternion.Euler(0, 270, 0);
+			UnityEngine.GameObject orbValve6 = UnityEngine.GameObject.Find("OrbValve6");
+			orbValve6.transform.rotation = UnityEngine.Quaternion.Euler(0, 270, 0);
 			UnityEngine.GameObject audio06 = UnityEngine.GameObject.Find("AudioSource62");
 			audio06.audio.Play();
 			Orb[6] = true;
