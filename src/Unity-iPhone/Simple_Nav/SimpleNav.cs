@@ -36,7 +36,7 @@ public class SimpleNav : MonoBehaviour
     private bool fingerDown;
     private string cleanObjectName;
     private float GUIscale;
-    private GUILayer test;
+    private GUILayer guiLayer;
     [NonSerialized]
     public static bool interActive;
     [NonSerialized]
@@ -55,7 +55,7 @@ public class SimpleNav : MonoBehaviour
             GUIscale = Screen.dpi / 218;
         else
             GUIscale = 1.5f;
-        test = (GUILayer)Camera.main.GetComponent(typeof(GUILayer));
+        guiLayer = (GUILayer)Camera.main.GetComponent(typeof(GUILayer));
 
 
     }
