@@ -97,40 +97,40 @@ public class SimpleNav : MonoBehaviour
                         if (hit.transform.tag == "Interactive" && touch.phase == TouchPhase.Began)
                         {
                             interActive = true;
-                            cleanObjectName = hit.transform.name.ToString().Substring(0, hit.transform.name.Length - 3);
+                            cleanObjectName = hit.transform.name.Substring(0, hit.transform.name.Length - 3);
                             if (cleanObjectName == "SphereCollector")
                             {
-                                var linkToScript_SphereCollector = (SphereCollector)GameObject.Find(hit.transform.name.ToString()).GetComponent(typeof(SphereCollector));
+                                var linkToScript_SphereCollector = (SphereCollector)GameObject.Find(hit.transform.name).GetComponent(typeof(SphereCollector));
                                 linkToScript_SphereCollector.Touched();
                             }
                             if (cleanObjectName == "Orb")
                             {
-                                var linkToScript_Orb = (Orb)GameObject.Find(hit.transform.name.ToString()).GetComponent(typeof(Orb));
+                                var linkToScript_Orb = (Orb)GameObject.Find(hit.transform.name).GetComponent(typeof(Orb));
                                 linkToScript_Orb.Touched();
                             }
                             if (cleanObjectName == "Stand")
                             {
-                                var linkToScript_Stand = (Stand)GameObject.Find(hit.transform.name.ToString()).GetComponent(typeof(Stand));
+                                var linkToScript_Stand = (Stand)GameObject.Find(hit.transform.name).GetComponent(typeof(Stand));
                                 linkToScript_Stand.Touched();
                             }
                             if (cleanObjectName == "Button")
                             {
-                                var linkToScript_Button = (Button)GameObject.Find(hit.transform.name.ToString()).GetComponent(typeof(Button));
+                                var linkToScript_Button = (Button)GameObject.Find(hit.transform.name).GetComponent(typeof(Button));
                                 linkToScript_Button.Touched();
                             }
                             if (cleanObjectName == "ButtonRoom")
                             {
-                                var linkToScript_ButtonRoom = (ButtonRoom)GameObject.Find(hit.transform.name.ToString()).GetComponent(typeof(ButtonRoom));
+                                var linkToScript_ButtonRoom = (ButtonRoom)GameObject.Find(hit.transform.name).GetComponent(typeof(ButtonRoom));
                                 linkToScript_ButtonRoom.Touched();
                             }
                             if (cleanObjectName == "ButtonBridge")
                             {
-                                var linkToScript_ButtonBridge = (ButtonBridge)GameObject.Find(hit.transform.name.ToString()).GetComponent(typeof(ButtonBridge));
+                                var linkToScript_ButtonBridge = (ButtonBridge)GameObject.Find(hit.transform.name).GetComponent(typeof(ButtonBridge));
                                 linkToScript_ButtonBridge.Touched();
                             }
                             if (cleanObjectName == "ElevatorButton")
                             {
-                                var linkToScript_ElevatorButton = (ElevatorButton)GameObject.Find(hit.transform.name.ToString()).GetComponent(typeof(ElevatorButton));
+                                var linkToScript_ElevatorButton = (ElevatorButton)GameObject.Find(hit.transform.name).GetComponent(typeof(ElevatorButton));
                                 linkToScript_ElevatorButton.Touched();
                             }
                         }
@@ -270,9 +270,8 @@ public class SimpleNav : MonoBehaviour
             if (cam.transform.eulerAngles.x < 180)
                 if (cam.transform.eulerAngles.x > 60)
                 {
-                    var i = 60;
                     var temp = cam.transform.eulerAngles;
-                    temp.x = i;
+                    temp.x = 60;
                     cam.transform.eulerAngles = temp;
                 }
 
@@ -280,9 +279,8 @@ public class SimpleNav : MonoBehaviour
             if (cam.transform.eulerAngles.x > 180)
                 if (cam.transform.eulerAngles.x < 300)
                 {
-                    var i = 300;
                     var temp = cam.transform.eulerAngles;
-                    temp.x = i;
+                    temp.x = 300;
                     cam.transform.eulerAngles = temp;
                 }
 
